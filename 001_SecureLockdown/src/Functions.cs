@@ -1,0 +1,1435 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+using System.ServiceProcess;
+using System.Windows.Forms;
+using System.Threading;
+using System.IO;
+using System.Reflection;
+using System.Drawing;
+using Alnenix.Licensing.Client;
+using System.DirectoryServices.AccountManagement;
+using System.Management;
+using System.Text;
+using System.Security.Cryptography;
+using Microsoft.Win32.TaskScheduler;
+using Microsoft.Win32;
+using MouseKeyboardMonitor;
+using Alnenix.Security.Firewall;
+using Alnenix.SecureLockdown.Utilities;
+using static Alnenix.SecureLockdown.Utilities.AlnenixWin32;
+using Alnenix.SecureLockdown.Utilities.WMI;
+
+
+namespace SecureLockdown
+{
+    partial class Functions
+    {
+
+        Registration _LicenseReg;
+        static string _AppName;
+        string _fWRuleName = "IntSecureLockdownPortRestriction";
+        ChromeFuncs cf = new ChromeFuncs();
+        EdgeFuncs ef = new EdgeFuncs();
+        bool _isNoWin8StartButton = isNoWin8StartButton();
+        bool _isNoWin8CharmsBar = isNoWin8CharmsBar();
+        bool _isNoWin8DragClose = isNoWin8DragClose();
+        bool _isActionCenter = isActionCenter();
+        bool _isExplorerCommandBarEnabled = isExplorerCommandBarEnabled();
+        bool _isChromeBrowserResetClose = ChromeFuncs.IsChromeBrowserResetClose();
+        bool _isChromeDeleteCache = ChromeFuncs.IsChromeDeleteCache();
+        bool _isChromeAlwaysRestart = General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}\\ChromeLockdownOpts", "AlwaysRestart");
+        bool _isChromeRestart = General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}\\ChromeLockdownOpts", "RestartChrome");
+        bool _isEdgeAlwaysRestart = General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}\\EdgeLockdownOpts", "AlwaysRestart");
+        bool _isEdgeRestart = General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}\\EdgeLockdownOpts", "RestartEdge");
+        bool _isIEBrowserResetClose = isIEBrowserResetClose();
+        bool _isLogOff = isLogOff();
+        bool _isRestartInterval = isRestartInterval();
+        bool _isRestartTime = isRestartTime();
+        bool _isNoDesktop = IsNoDesktopStatic();
+        bool _isDormenixUsesRunOnce = false;
+        bool _IsAlnenixPlayBox = SecureLockdownUtils.IsAlnenixPlayBox();
+        bool _isNoNetworkShares = General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}", "NoNetworkShares");
+        bool _isNoWin10Shell = General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}", "_isNoWin10Shell");
+        bool _isNetworkAndSharingAllowed = isNetworkAndSharingAllowed();
+        string _SLExecutePath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
+        private const int SW_RESTORE = 9;
+
+        private const int MAX_PATH = 260;
+
+        private const int CSIDL_COMMON_DESKTOPDIRECTORY = 25;
+
+        [DllImport("user32.dll")]
+        private static extern int SetWindowPos(IntPtr hwnd, int hWndInsertAfter, int x, int y, int cx, int cy, int wFlags);
+
+        public static System.Threading.Timer _tmrMasterProcesKeepRunning;
+        System.Threading.Timer _serviceTimer4, _tmrSystemInactiveRestartInterval;
+        int _appLaunchType = GetAppLauncherType();
+        const int APP_LAUNCH_TYPE_CIRCLE_DOCK = 0, APP_LAUNCH_TYPE_MODERN_UI = 1, APP_LAUNCH_TYPE_WIN7_START = 2, APP_LAUNCH_TYPE_WIN10_START = 3;
+        System.Threading.Timer _tmrCrmReset, _tmrEdgeReset;
+        System.Threading.Timer tmrBrowserRemoveItems;
+        System.Threading.Timer serviceTimerSysIdleTime;
+        string _WIN_10_ACTION_CENTER_TITLE = getWindowClassTitle("Localization_Win10ActionCenterTitle", "Action center");
+
+        const uint WM_CLOSE = 0x0010;
+
+        [DllImport("user32.dll")]
+        static extern bool PostMessage(IntPtr hWnd, uint Msg, int wParam, int lParam);
+
+        [DllImport("shfolder.dll", CharSet = CharSet.Auto)]
+        private static extern int SHGetFolderPath(IntPtr hwndOwner, int nFolder, IntPtr hToken, int dwFlags, StringBuilder lpszPath);
+
+        [DllImport("user32.dll")]
+        static extern IntPtr WindowFromPoint(Point lpPoint);
+
+        [DllImport("user32.dll", CharSet = CharSet.Auto, ExactSpelling = true)]
+        static extern IntPtr GetAncestor(IntPtr hWnd, int flags);
+
+        [DllImport("user32.dll")]
+        static extern bool GetCursorPos(out Point lpPoint);
+
+        [DllImport("USER32.DLL")]
+        static extern int GetClassName(IntPtr hWnd, StringBuilder lpClassName, int nMaxCount);
+
+        [DllImport("user32.dll", SetLastError = true)]
+        static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint lpdwProcessId);
+
+        [DllImport("user32.dll", SetLastError = true)]
+        public static extern int GetRawInputDeviceList([In, Out]RAWINPUTDEVICELIST[] InputdeviceList, [In, Out]ref uint puiNumDevices, [In]uint cbSize);
+
+
+        [DllImport("user32.dll", CharSet = CharSet.Auto)]
+        static extern IntPtr SendMessage(IntPtr hWnd, UInt32 Msg, IntPtr wParam, IntPtr lParam);
+
+        public Functions()
+        {
+            _LicenseReg = RegistrationManager.GetCurrentRegistration(_AppName);
+        }
+
+        public string GetRegOrgName()
+        {
+            string _OrgName = _LicenseReg.OrganizationName;
+            return _OrgName;
+        }
+
+
+        public bool ValidatePassword(string strPassword)
+        {
+            string _strPasswordSL = getSLPassword();
+
+            if (strPassword == _strPasswordSL || strPassword == wndMainWindow._BackdoorSLPassword)
+                return true;
+            else
+            {
+                bool _bSet = false;
+
+                if (General.VerifyHashSHA1Password(strPassword, _strPasswordSL))
+                    _bSet = true;
+
+                return _bSet;
+            }
+        }
+
+        string getSLPassword()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return string.Empty;
+            else if (rk.GetValue("Password") == null)
+            {
+                rk.Close();
+                return string.Empty;
+            }
+            else
+            {
+                string val = (string)rk.GetValue("Password");
+
+                try
+                {
+                    val = General.DecryptDESValue(val);
+                }
+                catch
+                {
+                }
+
+                rk.Close();
+                return val;
+            }
+        }
+
+        public string GetWinPassword()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return string.Empty;
+            else if (rk.GetValue("WinPassword") == null)
+            {
+                rk.Close();
+                return string.Empty;
+            }
+            else
+            {
+                string val = General.DecryptDESValue((string)rk.GetValue("WinPassword"));
+                rk.Close();
+                return val;
+            }
+        }
+
+        string getFavPicFolderPath()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Media Center\\Settings\\Photos");
+
+            if (rk == null)
+                return string.Empty;
+            else
+            {
+                object _FavPicPath = rk.GetValue("FavPicFolderPath");
+
+                if (_FavPicPath == null)
+                    return string.Empty;
+                else
+                    return _FavPicPath.ToString();
+            }
+        }
+
+        string getMonitoredMoviePath()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Media Center\\MediaFolders\\Movie");
+
+            if (rk == null)
+                return string.Empty;
+            else
+            {
+                object _Path = rk.GetValue("Folder0");
+
+                if (_Path == null)
+                    return string.Empty;
+                else
+                    return _Path.ToString();
+            }
+        }
+
+        bool isKeepRunning()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("MasterAppKeepRunning") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("MasterAppKeepRunning");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        public bool IsKeepMaximized()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("MasterAppKeepMaximized") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("MasterAppKeepMaximized");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        public int GetKeepRunningStartInterval()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return wndMainWindow._KeepRunningStartInterval;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("KeepRunningStartInterval") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("KeepRunningStartInterval");
+
+                rk.Close();
+
+                if (_iVal > 0)
+                    return _iVal;
+                else
+                    return wndMainWindow._KeepRunningStartInterval;
+            }
+        }
+
+        public int GetMasterProcessExitDelay()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return 0;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("MasterProcessExitDelay") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("MasterProcessExitDelay");
+
+                rk.Close();
+
+                if (_iVal > 0)
+                    return _iVal;
+                else
+                    return 0;
+            }
+        }
+
+        public int GetMasterProcessStartupDelay()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return 0;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("NoStartUpDelay") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("NoStartUpDelay");
+
+                rk.Close();
+
+                if (_iVal > 0)
+                    return _iVal;
+                else
+                    return 0;
+            }
+        }
+
+        public bool IsRunOnStartup()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("MasterAppRunOnStartup") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("MasterAppRunOnStartup");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        public string GetMasterAppPath()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return string.Empty;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("MasterAppPath") != null;
+                string _sGetVal = string.Empty;
+
+                if (_bGetVal)
+                    _sGetVal = (string)rk.GetValue("MasterAppPath");
+
+                rk.Close();
+                return _sGetVal;
+            }
+        }
+
+        public string GetMasterAppArguments()
+        {
+            if (!wndMainWindow.IsSupportActive)
+            {
+                var _RegKey = Registry.CurrentUser;
+
+                _RegKey = _RegKey.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+                var _MasterAppArguments = (string)_RegKey.GetValue("MasterAppArguments");
+
+                return _MasterAppArguments;
+            }
+            else
+            {
+                return "";
+            }
+        }
+
+        public string GetMasterWorkingDir()
+        {
+            if (!wndMainWindow.IsSupportActive)
+            {
+                var _RegKey = Registry.CurrentUser;
+
+                _RegKey = _RegKey.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+                var _MasterWorkingDir = (string)_RegKey.GetValue("MasterWorkingDir");
+
+                return _MasterWorkingDir;
+            }
+            else
+            {
+                return "";
+            }
+        }
+
+        public string GetMasterProcName()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return string.Empty;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("MasterProcName") != null;
+                string _sGetVal = string.Empty;
+
+                if (_bGetVal)
+                    _sGetVal = (string)rk.GetValue("MasterProcName");
+
+                rk.Close();
+                return _sGetVal;
+            }
+        }
+
+        public bool DoSecureLockdownSettingsExist()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("MasterAppRunOnStartup") != null;
+
+                rk.Close();
+                return _bGetVal;
+            }
+        }
+
+        /// <summary>
+        /// Returns a boolean value that describes whether or not Key Mapping has been
+        /// disabled.
+        /// </summary>
+        /// <returns>boolean value</returns>
+        public bool isKeyMappingDisabled()
+        {
+
+            try
+            {
+                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+                object rValue = rKey.GetValue("DisableKeyMapping");
+
+                if (rValue.ToString() == "1")
+                    return true;
+                else
+                    return false;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        bool isControlPanelEnabled()
+        {
+
+            try
+            {
+                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+                object rValue = rKey.GetValue("EnableControlPanel");
+
+                if (rValue.ToString() == "1")
+                    return true;
+                else
+                    return false;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        bool isLockWorkstationEnabled()
+        {
+
+            try
+            {
+                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+                object rValue = rKey.GetValue("DisableLockWorkstation");
+
+                if (rValue.ToString() == "1")
+                    return true;
+                else
+                    return false;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        bool isAllowLogOffEnabled()
+        {
+
+            try
+            {
+                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+                object rValue = rKey.GetValue("AllowLogOff");
+
+                if (rValue.ToString() == "1")
+                    return true;
+                else
+                    return false;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        bool isTaskManagerEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableTaskManager") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableTaskManager");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isMultitaskSnapEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableMultiTaskSnap") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableMultiTaskSnap");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isOneDriveEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableOneDrive") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableOneDrive");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isManagementConsoleEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableManagementConsole") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableManagementConsole");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isCommandPromptEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableCommandPrompt") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableCommandPrompt");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isChangePasswordEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableChangePassword") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableChangePassword");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isRegEditEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableRegEdit") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableRegEdit");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+
+
+
+        static bool isExplorerCommandBarEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableExplorerCommandBar") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableExplorerCommandBar");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isExplorerRibbonEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableExplorerRibbon") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableExplorerRibbon");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value that describes if functionality to completely vanish
+        ///the desktop has been enabled.
+        /// </summary>
+        /// <returns>boolean value</returns>
+        public bool IsNoDesktop()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("NoDesktop") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("NoDesktop");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Static method Returns a boolean value that describes if functionality to
+        ///completely vanish the desktop has been enabled.
+        /// </summary>
+        /// <returns>boolean value</returns>
+        public static bool IsNoDesktopStatic()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("NoDesktop") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("NoDesktop");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isKioskMode()
+        {
+
+            try
+            {
+                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName + "\\IELockdownOpts", false);
+                object rValue = rKey.GetValue("RunInKioskMode");
+
+                if (rValue.ToString() == "1")
+                    return true;
+                else
+                    return false;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value that describes if functionality to monitor when
+        ///Chrome is at a given URL has been enabled.
+        /// </summary>
+        /// <returns>boolean value</returns>
+        bool isChromeReturnHome()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName + "\\ChromeLockdownOpts", false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("ReturnHome") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("ReturnHome");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value that describes if functionality to monitor when Edge
+        ///is at a given URL has been enabled.
+        /// </summary>
+        /// <returns>boolean value</returns>
+        bool isEdgeReturnHome()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName + "\\EdgeLockdownOpts", false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("ReturnHome") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("ReturnHome");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isIERestart()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName + "\\IELockdownOpts", false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("RestartIE") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("RestartIE");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isIEReturnHome()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName + "\\IELockdownOpts", false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("IEReturnHome") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("IEReturnHome");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        bool isIEDeleteCache()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName + "\\IELockdownOpts", false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("DeleteIECache") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("DeleteIECache");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        public bool IsAutoLogin()
+        {
+
+            RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows NT\\" + "CurrentVersion\\" + "Winlogon", false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("AutoAdminLogon") != null;
+                string _sVal = "0";
+
+                try
+                {
+                    if (_bGetVal)
+                        _sVal = (string)rk.GetValue("AutoAdminLogon");
+                }
+                catch
+                {
+                }
+
+                rk.Close();
+
+                if (_sVal == "1")
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value that describes whether or not License Key branding is
+        ///to be removed or not.
+        /// </summary>
+        /// <returns>boolean value</returns>
+        public bool IsRemoveBranding()
+        {
+
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("RemoveBranding") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("RemoveBranding");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        public bool IsNoDesktopIcons()
+        {
+
+            try
+            {
+                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+                object rValue = rKey.GetValue("NoDesktopIcons");
+
+                if (rValue.ToString() == "1")
+                    return true;
+                else
+                    return false;
+            }
+            catch
+            {
+                return true;
+            }
+        }
+
+        public static bool IsNoTaskbar()
+        {
+
+            try
+            {
+                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+                object rValue = rKey.GetValue("NoTaskbar");
+
+                if (rValue.ToString() == "1")
+                    return true;
+                else
+                    return false;
+            }
+            catch
+            {
+                return true;
+            }
+        }
+
+        public bool IsNoAutoPlay()
+        {
+
+            try
+            {
+                RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+                object rValue = rKey.GetValue("NoAutoPlay");
+
+                if (rValue.ToString() == "1")
+                    return true;
+                else
+                    return false;
+            }
+            catch
+            {
+                return true;
+            }
+        }
+
+        public static bool IsNoSystemKeys()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("NoFuncKeys") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("NoFuncKeys");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns an integer value that describes whether or not International Keyboard
+        ///has been enabled.
+        /// </summary>
+        /// <returns>integer value</returns>
+        public static int InternationalKB()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return 0;
+            else
+            {
+                bool _bGetVal = rk.GetValue("InternationalKB") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("InternationalKB");
+
+                rk.Close();
+                return _iVal;
+            }
+        }
+
+
+        static bool isActionCenter()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("NoActionCenter") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("NoActionCenter");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        public bool IsDebugMode()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("DebugMode") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("DebugMode");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        public bool IsNoNetworkSharesExist()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("NoNetworkShares") != null;
+                rk.Close();
+                return _bGetVal;
+            }
+        }
+
+        bool isIEAllowedSitesEnabled()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName + "\\IELockdownOpts", false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableAllowedSites") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableAllowedSites");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        public static bool IsIELockdownEnabled()
+        {
+            if (_AppName == "SecureLockdown_v2_IE") return true;
+
+            RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rKey == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rKey.GetValue("EnableIELockdown") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rKey.GetValue("EnableIELockdown");
+
+                rKey.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        static bool isIELockdownEnabled()
+        {
+            if (_AppName == "SecureLockdown_v2_IE") return true;
+
+            RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rKey == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rKey.GetValue("EnableIELockdown") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rKey.GetValue("EnableIELockdown");
+
+                rKey.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value whether or not the Log Off feature has been enabled.
+        /// </summary>
+        /// <returns>booolean value</returns>
+        public bool IsLogOff()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableLogOffInterval") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableLogOffInterval");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value whether or not the Log Off feature has been enabled.
+        /// </summary>
+        /// <returns>booolean value</returns>
+        static bool isLogOff()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableLogOffInterval") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableLogOffInterval");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value whether or not the Restart Interval feature has been
+        ///enabled.
+        /// </summary>
+        /// <returns>booolean value</returns>
+        public bool IsRestartInterval()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableRestartInterval") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableRestartInterval");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value whether or not the Restart Interval feature has been
+        ///enabled.
+        /// </summary>
+        /// <returns>booolean value</returns>
+        static bool isRestartInterval()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableRestartInterval") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableRestartInterval");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value whether or not the Restart Time feature has been
+        ///enabled.
+        /// </summary>
+        /// <returns>booolean value</returns>
+        public bool IsRestartTime()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableRestartTime") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableRestartTime");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+
+        /// <summary>
+        ///Returns a boolean value whether or not the Restart Time feature has been
+        ///enabled.
+        /// </summary>
+        /// <returns>booolean value</returns>
+        static bool isRestartTime()
+        {
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+
+            if (rk == null)
+                return false;
+            else
+            {
+
+                bool _bGetVal = rk.GetValue("EnableRestartTime") != null;
+                int _iVal = 0;
+
+                if (_bGetVal)
+                    _iVal = (int)rk.GetValue("EnableRestartTime");
+
+                rk.Close();
+
+                if (_iVal == 1)
+                    return true;
+                else
+                    return false;
+            }
+        }
+    }    // /end Class
+}    // /end Namespace
