@@ -12,13 +12,10 @@ using System.DirectoryServices.AccountManagement;
 using System.Management;
 using System.Text;
 using System.Security.Cryptography;
-using Microsoft.Win32.TaskScheduler;
 using Microsoft.Win32;
 using MouseKeyboardMonitor;
-using Alnenix.Security.Firewall;
 using Alnenix.SecureLockdown.Utilities;
 using static Alnenix.SecureLockdown.Utilities.AlnenixWin32;
-using Alnenix.SecureLockdown.Utilities.WMI;
 
 
 namespace SecureLockdown
@@ -27,7 +24,7 @@ namespace SecureLockdown
     {
 
         Registration _LicenseReg;
-        static string _AppName;
+        internal static string _AppName = "SecureLockdown_v2";
         string _fWRuleName = "IntSecureLockdownPortRestriction";
         ChromeFuncs cf = new ChromeFuncs();
         EdgeFuncs ef = new EdgeFuncs();
@@ -1430,6 +1427,91 @@ namespace SecureLockdown
                 else
                     return false;
             }
+        }
+
+        static bool isNoWin8StartButton()
+        {
+            return General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}", "NoWin8StartButton");
+        }
+
+        static bool isNoWin8CharmsBar()
+        {
+            return General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}", "NoWin8CharmsBar");
+        }
+
+        static bool isNoWin8DragClose()
+        {
+            return General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}", "NoWin8DragClose");
+        }
+
+        static bool isIEBrowserResetClose()
+        {
+            return General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}\\IELockdownOpts", "BrowserResetClose");
+        }
+
+        /// <summary>
+        /// The app launcher chosen on the System Lockdown tab; Circle Dock when none is stored.
+        /// </summary>
+        static int GetAppLauncherType()
+        {
+            return General.GetRegVal<int>($"Software\\Alnenix\\{_AppName}", "AppLauncherType");
+        }
+
+        /// <summary>
+        /// A window class or title from the program's appSettings, so that localized Windows
+        /// versions can name their own; otherwise the given default.
+        /// </summary>
+        static string getWindowClassTitle(string key, string defaultValue)
+        {
+            return System.Configuration.ConfigurationManager.AppSettings[key] ?? defaultValue;
+        }
+
+        /// <summary>
+        /// Returns true when a keyboard is among the system's raw input devices.
+        /// </summary>
+        public bool IsPhysicalKeyboard()
+        {
+            uint count = 0;
+            uint size = (uint)Marshal.SizeOf(typeof(RAWINPUTDEVICELIST));
+
+            if (GetRawInputDeviceList(null, ref count, size) != 0 || count == 0)
+                return false;
+
+            RAWINPUTDEVICELIST[] devices = new RAWINPUTDEVICELIST[count];
+            int found = GetRawInputDeviceList(devices, ref count, size);
+
+            for (int i = 0; i < found; i++)
+                if (devices[i].dwType == RIM_TYPEKEYBOARD)
+                    return true;
+
+            return false;
+        }
+
+        /// <summary>
+        /// Returns true when this machine is joined to a domain: the user's domain is then not
+        /// the machine itself.
+        /// </summary>
+        public bool IsComputerInDomain()
+        {
+            return !string.Equals(Environment.UserDomainName, Environment.MachineName, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Returns true when remote management has been enabled (Enable Remote Management Service).
+        /// </summary>
+        public bool IsSLAgentEnabled()
+        {
+            return General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}", "SLAgentEnabled");
+        }
+
+        public void EnableSecureLockdown(string appPath, string appArguments)
+        {
+            General.SetRegVal($"Software\\Alnenix\\{_AppName}", "IsEnabled", true);
+        }
+
+        public void DisableSecureLockdown()
+        {
+            General.SetRegVal($"Software\\Alnenix\\{_AppName}", "IsEnabled", false);
         }
     }    // /end Class
 }    // /end Namespace

@@ -10,19 +10,12 @@ using System.Threading;
 using System.Security.Cryptography;
 using System.Reflection;
 using System.ServiceProcess;
-using Alnenix.Utilities;
 using Alnenix.Licensing.Client;
-using Alnenix.Licensing.Common;
-using Alnenix.Security.Firewall;
 using Alnenix.SecureLockdown.Utilities;
 using MouseKeyboardMonitor.HotKeys;
 using MouseKeyboardMonitor;
-using Win32Api;
-using Win32.Security.Firewall;
-using ManagedWinapi.Windows;
 using System.DirectoryServices.AccountManagement;
 using System.Security.Authentication;
-using Microsoft.Win32.TaskScheduler;
 
 namespace SecureLockdown {
   public partial class wndMainWindow : Form {
