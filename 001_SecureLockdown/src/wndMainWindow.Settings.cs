@@ -186,6 +186,14 @@ namespace SecureLockdown {
       }
     }
 
+    protected override void Dispose(bool disposing) {
+      if (disposing) {
+        _hkSets?.Dispose();
+        components?.Dispose();
+      }
+      base.Dispose(disposing);
+    }
+
     private void wndMainWindow_FormClosed(object sender, FormClosedEventArgs e) {
       _hkSets?.Dispose();
       tmrCommandFetcher.Enabled = false;
@@ -529,15 +537,21 @@ namespace SecureLockdown {
 
     #region "Help"
     private void lnkSupportForum_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-      Process.Start("https://www.alnenix.com/forum");
+      openPage("https://www.alnenix.com/forum");
     }
 
     private void lnkChrSwitchesPage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-      Process.Start("https://peter.sh/experiments/chromium-command-line-switches/");
+      openPage("https://peter.sh/experiments/chromium-command-line-switches/");
     }
 
     private void lnkSwitchesPage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-      Process.Start("https://peter.sh/experiments/chromium-command-line-switches/");
+      openPage("https://peter.sh/experiments/chromium-command-line-switches/");
+    }
+
+    /// <summary>Opens a page in the desktop's browser (Mono's shell execute no longer opens URLs, so xdg-open does).</summary>
+    private static void openPage(string url) {
+      if (Environment.OSVersion.Platform == PlatformID.Win32NT) Process.Start(url);
+      else Process.Start(new ProcessStartInfo("xdg-open", url) { UseShellExecute = false });
     }
 
     private void lblSerialNolbl_DoubleClick(object sender, EventArgs e) {
