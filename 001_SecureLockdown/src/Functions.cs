@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.ServiceProcess;
@@ -1504,14 +1506,165 @@ namespace SecureLockdown
             return General.GetRegVal<bool>($"Software\\Alnenix\\{_AppName}", "SLAgentEnabled");
         }
 
+        const string POLICIES_EXPLORER = "Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer";
+        const string POLICIES_SYSTEM = "Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\System";
+
+        /// <summary>
+        /// The Windows policy of each restriction: the option, whether it is a Machine Level one
+        /// (option and policy under HKLM), whether the policy applies when the option is off,
+        /// and the policy's key, value and data.
+        /// </summary>
+        static readonly Tuple<string, bool, bool, string, string, object>[] _lockdownPolicies = {
+            Tuple.Create("NoDesktop", false, false, POLICIES_EXPLORER, "NoDesktop", (object)1),
+            Tuple.Create("NoTaskbar", false, false, POLICIES_EXPLORER, "NoSetTaskbar", (object)1),
+            Tuple.Create("NoAutoPlay", false, false, POLICIES_EXPLORER, "NoDriveTypeAutoRun", (object)255),
+            Tuple.Create("NoLogoff", false, false, POLICIES_EXPLORER, "NoLogoff", (object)1),
+            Tuple.Create("NoLocalFileAccess", false, false, POLICIES_EXPLORER, "NoDrives", (object)0x3FFFFFF),
+            Tuple.Create("NoLocalFileAccess", false, false, POLICIES_EXPLORER, "NoViewOnDrive", (object)0x3FFFFFF),
+            Tuple.Create("NoNetworkShares", false, false, POLICIES_EXPLORER, "NoNetHood", (object)1),
+            Tuple.Create("NoActionCenter", false, false, "Software\\Policies\\Microsoft\\Windows\\Explorer", "DisableNotificationCenter", (object)1),
+            Tuple.Create("EnableTaskManager", false, true, POLICIES_SYSTEM, "DisableTaskMgr", (object)1),
+            Tuple.Create("DisableLockWorkstation", false, false, POLICIES_SYSTEM, "DisableLockWorkstation", (object)1),
+            Tuple.Create("EnableChangePassword", false, true, POLICIES_SYSTEM, "DisableChangePassword", (object)1),
+            Tuple.Create("NoCtrlAltDel", true, false, POLICIES_SYSTEM, "DisableCAD", (object)1),
+            Tuple.Create("NoFastUserSwitching", true, false, POLICIES_SYSTEM, "HideFastUserSwitching", (object)1),
+            Tuple.Create("NoSafeMode", true, false, POLICIES_SYSTEM, "SafeModeBlockNonAdmins", (object)1),
+            Tuple.Create("LogoffShutdown", true, false, POLICIES_EXPLORER, "NoClose", (object)1),
+            Tuple.Create("NoHelpAndSupport", true, false, POLICIES_EXPLORER, "NoSMHelp", (object)1),
+            Tuple.Create("NoUSBDrives", true, false, "Software\\Policies\\Microsoft\\Windows\\RemovableStorageDevices", "Deny_All", (object)1),
+            Tuple.Create("NoNewUSB", true, false, "Software\\Policies\\Microsoft\\Windows\\DeviceInstall\\Restrictions", "DenyRemovableDevices", (object)1),
+            Tuple.Create("NoAppInstall", true, false, "Software\\Policies\\Microsoft\\Windows\\Installer", "DisableMSI", (object)2),
+            Tuple.Create("NoWinUpdates", true, false, "Software\\Policies\\Microsoft\\Windows\\WindowsUpdate\\AU", "NoAutoUpdate", (object)1),
+            Tuple.Create("NoNetworkUI", true, false, "Software\\Policies\\Microsoft\\Windows\\System", "DontDisplayNetworkSelectionUI", (object)1),
+        };
+
+        BlockSystemKeys _bk = new BlockSystemKeys();
+        System.Diagnostics.Process _masterProcess;
+        bool _masterStarted;
+        DateTime _lastLogOff, _lastRestart, _lastRestartAt;
+
+        /// <summary>
+        /// Locks the machine down: writes the policies of the restrictions and of the chosen
+        /// browsers, sets the enabled flag, starts the master application (empty arguments: the
+        /// saved one; none saved: the chosen browser) and the background applications, starts the
+        /// inactivity timers and blocks the system keys.
+        /// </summary>
         public void EnableSecureLockdown(string appPath, string appArguments)
         {
-            General.SetRegVal($"Software\\Alnenix\\{_AppName}", "IsEnabled", true);
+            string key = $"Software\\Alnenix\\{_AppName}";
+            List<string> written = new List<string>(General.GetRegVal<string[]>(key, "LockdownPolicies") ?? new string[0]);
+
+            foreach (var policy in _lockdownPolicies)
+            {
+                RegistryKey hive = policy.Item2 ? Registry.LocalMachine : Registry.CurrentUser;
+                bool on;
+                using (RegistryKey rk = hive.OpenSubKey(key, false))
+                    on = rk != null && Convert.ToInt32(rk.GetValue(policy.Item1, 0)) == 1;
+                if (on != policy.Item3) General.SetPolicy(written, hive, policy.Item4, policy.Item5, policy.Item6);
+            }
+            bool chrome = General.GetRegVal<bool>(key, "EnableChromeLockdown"), edge = General.GetRegVal<bool>(key, "EnableEdgeLockdown");
+            if (chrome) cf.WritePolicies(written);
+            if (edge) ef.WritePolicies(written);
+            General.SetRegVal(key, "LockdownPolicies", written.Distinct().ToArray());
+            General.SetRegVal(key, "IsEnabled", true);
+
+            string workingDir = string.Empty;
+            if (appPath == string.Empty)
+            {
+                appPath = GetMasterAppPath();
+                appArguments = GetMasterAppArguments();
+                workingDir = GetMasterWorkingDir();
+            }
+            BrowserFuncs browser = appPath != string.Empty ? null : chrome ? cf : edge ? (BrowserFuncs)ef : null;
+            _masterStarted = false;
+            _tmrMasterProcesKeepRunning?.Dispose();
+            _tmrMasterProcesKeepRunning = startTimer(() => runMasterApplication(appPath, appArguments, workingDir, browser), GetMasterProcessStartupDelay() * 1000, GetKeepRunningStartInterval() * 1000);
+
+            if (General.GetRegVal<bool>(key, "BAEnable"))
+                foreach (string app in General.GetRegVal<string[]>(key, "BckgrndApps") ?? new string[0])
+                {
+                    string[] fields = app.Split('|');
+                    startProgram(fields[0], fields.Length > 1 ? fields[1] : "", fields.Length > 2 ? fields[2] : "");
+                }
+
+            stopInactivityTimers();
+            serviceTimerSysIdleTime = startTimer(() => {
+                if (IsLogOff() && General.IsIdleFor(AlnenixWin32.GetIdleTime(), General.GetRegVal<int>(key, "InactiveIntLogOff"), ref _lastLogOff))
+                    AlnenixWin32.ExitWindowsEx(AlnenixWin32.EWX_LOGOFF, 0);
+            }, 1000, 1000);
+            _tmrSystemInactiveRestartInterval = startTimer(() => {
+                if (IsRestartInterval() && General.IsIdleFor(AlnenixWin32.GetIdleTime(), General.GetRegVal<int>(key, "InactiveInterval"), ref _lastRestart))
+                    AlnenixWin32.ExitWindowsEx(AlnenixWin32.EWX_REBOOT, 0);
+            }, 1000, 1000);
+            _serviceTimer4 = startTimer(() => {
+                if (IsRestartTime() && _lastRestartAt.Date != DateTime.Today && DateTime.Now.ToString("HH:mm") == General.GetRegVal<string>(key, "RestartSystemTime"))
+                {
+                    _lastRestartAt = DateTime.Now;
+                    AlnenixWin32.ExitWindowsEx(AlnenixWin32.EWX_REBOOT, 0);
+                }
+            }, 1000, 1000);
+            if (chrome) _tmrCrmReset = startTimer(() => cf.ResetIfInactive(AlnenixWin32.GetIdleTime()), 1000, 1000);
+            if (edge) _tmrEdgeReset = startTimer(() => ef.ResetIfInactive(AlnenixWin32.GetIdleTime()), 1000, 1000);
+
+            if (IsNoSystemKeys() && !IsDisableBlockKeys()) _bk.Block();
         }
 
+        /// <summary>
+        /// Starts the master application (or the browser standing for it) the first time, again
+        /// when it has ended and Keep Running is on, and keeps its window maximised when asked.
+        /// </summary>
+        void runMasterApplication(string appPath, string appArguments, string workingDir, BrowserFuncs browser)
+        {
+            bool running = browser != null ? browser.IsRunning : _masterProcess != null && !_masterProcess.HasExited;
+
+            if (!running && (!_masterStarted || isKeepRunning()))
+            {
+                _masterStarted = true;
+                if (browser != null) browser.Start();
+                else if (appPath != string.Empty) _masterProcess = startProgram(appPath, appArguments, workingDir);
+            }
+            else if (running && browser == null && IsKeepMaximized())
+                AlnenixWin32.ShowWindow(_masterProcess.MainWindowHandle, AlnenixWin32.SW_MAXIMIZE);
+        }
+
+        static System.Diagnostics.Process startProgram(string path, string arguments, string workingDir)
+        {
+            if (string.IsNullOrEmpty(workingDir)) workingDir = Path.GetDirectoryName(path);
+            return System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(path, arguments ?? "") { WorkingDirectory = workingDir, UseShellExecute = false });
+        }
+
+        /// <summary>A timer whose failures are written to the event log instead of ending the program.</summary>
+        static System.Threading.Timer startTimer(Action work, int dueTime, int period)
+        {
+            return new System.Threading.Timer(state => {
+                try { work(); }
+                catch (Exception ex) { System.Diagnostics.EventLog.WriteEntry("Secure Lockdown", ex.Message, System.Diagnostics.EventLogEntryType.Error); }
+            }, null, dueTime, period);
+        }
+
+        void stopInactivityTimers()
+        {
+            foreach (var timer in new[] { serviceTimerSysIdleTime, _tmrSystemInactiveRestartInterval, _serviceTimer4, _tmrCrmReset, _tmrEdgeReset })
+                timer?.Dispose();
+            serviceTimerSysIdleTime = _tmrSystemInactiveRestartInterval = _serviceTimer4 = _tmrCrmReset = _tmrEdgeReset = null;
+        }
+
+        /// <summary>
+        /// Lifts the lockdown: stops the timers, unblocks the system keys, removes exactly the
+        /// policy values that Enable wrote and clears the enabled flag.
+        /// </summary>
         public void DisableSecureLockdown()
         {
-            General.SetRegVal($"Software\\Alnenix\\{_AppName}", "IsEnabled", false);
+            string key = $"Software\\Alnenix\\{_AppName}";
+            _tmrMasterProcesKeepRunning?.Dispose();
+            _tmrMasterProcesKeepRunning = null;
+            stopInactivityTimers();
+            if (_bk.IsBlocked) _bk.Unblock();
+
+            General.RemovePolicies(General.GetRegVal<string[]>(key, "LockdownPolicies") ?? new string[0]);
+            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(key))
+                rk.DeleteValue("LockdownPolicies", false);
+            General.SetRegVal(key, "IsEnabled", false);
         }
     }    // /end Class
 }    // /end Namespace

@@ -5,6 +5,8 @@
  */
 #include <stdio.h>
 #include <stdint.h>
+#include <stdlib.h>
+#include <time.h>
 
 int ShowWindow(void *hWnd, unsigned int nCmdShow)
 {
@@ -34,5 +36,29 @@ int GetRawInputDeviceList(RAWINPUTDEVICELIST *list, unsigned int *count, unsigne
 int ExitWindowsEx(unsigned int flags, unsigned int reason)
 {
     fprintf(stderr, "user32: ExitWindowsEx(%u, %u)\n", flags, reason);
+    return 1;
+}
+
+typedef struct { unsigned int cbSize; unsigned int dwTime; } LASTINPUTINFO;
+
+static unsigned int tick_count(void)
+{
+    struct timespec now;
+    clock_gettime(CLOCK_MONOTONIC, &now);
+    return (unsigned int)(now.tv_sec * 1000ULL + now.tv_nsec / 1000000);
+}
+
+static unsigned int load_time;
+__attribute__((constructor)) static void loaded(void) { load_time = tick_count(); }
+
+/*
+ * The last input was when the library loaded: there is no input here. USER32_IDLE_MS, when set,
+ * says instead how long ago it was (tests set it rather than wait).
+ */
+int GetLastInputInfo(LASTINPUTINFO *info)
+{
+    const char *idle = getenv("USER32_IDLE_MS");
+    info->dwTime = idle ? tick_count() - (unsigned int)strtoul(idle, NULL, 10) : load_time;
+    fprintf(stderr, "user32: GetLastInputInfo() = %u\n", info->dwTime);
     return 1;
 }

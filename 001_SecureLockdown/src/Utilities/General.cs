@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Text;
@@ -54,6 +55,48 @@ namespace Alnenix.SecureLockdown.Utilities
                 else if (value is string s) rk.SetValue(name, s, RegistryValueKind.String);
                 else rk.SetValue(name, Convert.ToInt32(value), RegistryValueKind.DWord);
             }
+        }
+
+        /// <summary>
+        /// Writes one policy value (a name may start with its list's subkey, "List\\1") and
+        /// records it in written as "HKCU\\key\\name" or "HKLM\\key\\name".
+        /// </summary>
+        public static void SetPolicy(List<string> written, RegistryKey hive, string key, string name, object data)
+        {
+            int list = name.LastIndexOf('\\');
+            if (list >= 0)
+            {
+                key += "\\" + name.Substring(0, list);
+                name = name.Substring(list + 1);
+            }
+            using (RegistryKey rk = hive.CreateSubKey(key))
+                rk.SetValue(name, data, data is int ? RegistryValueKind.DWord : RegistryValueKind.String);
+            written.Add((hive == Registry.LocalMachine ? "HKLM\\" : "HKCU\\") + key + "\\" + name);
+        }
+
+        /// <summary>Removes the policy values that SetPolicy recorded.</summary>
+        public static void RemovePolicies(IEnumerable<string> written)
+        {
+            foreach (string value in written)
+            {
+                int hiveEnd = value.IndexOf('\\'), nameStart = value.LastIndexOf('\\');
+                RegistryKey hive = value.StartsWith("HKLM") ? Registry.LocalMachine : Registry.CurrentUser;
+                using (RegistryKey rk = hive.OpenSubKey(value.Substring(hiveEnd + 1, nameStart - hiveEnd - 1), true))
+                    rk?.DeleteValue(value.Substring(nameStart + 1), false);
+            }
+        }
+
+        /// <summary>
+        /// True once an idle period when the system has been idle for the given minutes (or, with
+        /// repeat, again every such minutes while it stays idle); lastFired records when.
+        /// </summary>
+        public static bool IsIdleFor(TimeSpan idle, int minutes, ref DateTime lastFired, bool repeat = false)
+        {
+            TimeSpan period = TimeSpan.FromMinutes(minutes);
+            if (minutes <= 0 || idle < period) return false;
+            if (lastFired > DateTime.Now - idle && !(repeat && DateTime.Now - lastFired >= period)) return false;
+            lastFired = DateTime.Now;
+            return true;
         }
 
         /// <summary>The SHA1 hash that Set Password stores, Base64 encoded.</summary>
