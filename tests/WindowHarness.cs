@@ -35,20 +35,26 @@ namespace Tests
 
         public wndMainWindow Open()
         {
-            Window?.Dispose();
+            Close();
             Window = new wndMainWindow();
             Window.Show();
             Pump(300);
             return Window;
         }
 
+        /// <summary>Ends the window as the end of its program would: its lockdown timers stop with it.</summary>
+        void Close()
+        {
+            if (Window == null) return;
+            Functions funcs = Get<Functions>("funcs");
+            foreach (FieldInfo timer in typeof(Functions).GetFields(BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Where(f => f.FieldType == typeof(System.Threading.Timer)))
+                ((System.Threading.Timer)timer.GetValue(funcs))?.Dispose();
+            Window.Dispose();
+        }
+
         public void Dispose()
         {
-            if (Window != null && !Window.IsDisposed)
-            {
-                Window.FormClosing += (s, e) => e.Cancel = false;
-                Window.Dispose();
-            }
+            Close();
             new Functions().DisableSecureLockdown();
             Registry.CurrentUser.DeleteSubKeyTree(Key, false);
             Registry.LocalMachine.DeleteSubKeyTree(Key, false);
