@@ -38,14 +38,15 @@ namespace Tests
         {
             funcs.DisableSecureLockdown();
             Environment.SetEnvironmentVariable("USER32_IDLE_MS", null);
-            foreach (Process p in Started) { p.Kill(); p.WaitForExit(); }
+            foreach (Process p in Started)
+                try { p.Kill(); p.WaitForExit(); } catch (InvalidOperationException) { } // it has ended already
             Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\App Paths\\chrome.exe", false);
             h.Dispose();
             Directory.Delete(_dir, true);
         }
 
-        // Mono names a program that a script started by its full path.
-        Process[] Started => Process.GetProcesses().Where(p => p.ProcessName == _name || p.ProcessName == _program).ToArray();
+        // Mono names some processes by their program's whole path.
+        Process[] Started => Process.GetProcesses().Where(p => { try { return Path.GetFileName(p.ProcessName) == _name; } catch (InvalidOperationException) { return false; } }).ToArray();
         static void Set(string name, object value, string key = null, RegistryKey hive = null) => General.SetRegVal(key ?? WindowHarness.Key, name, value, hive);
         static object Policy(RegistryKey hive, string key, string name) { using (RegistryKey rk = hive.OpenSubKey(key)) return rk?.GetValue(name); }
         string BrowserArgs => File.Exists(_browser + ".args") ? File.ReadAllText(_browser + ".args") : "";
@@ -131,14 +132,13 @@ namespace Tests
             {
                 funcs.EnableSecureLockdown();
                 Assert.Empty(Started);
-                WindowHarness.Pump(1600);
-                Process first = Assert.Single(Started);
+                Assert.True(WindowHarness.PumpUntil(() => Started.Length == 1));
+                Process first = Started[0];
                 Assert.Equal(_program + " 30", File.ReadAllText("/proc/" + first.Id + "/cmdline").Replace('\0', ' ').Trim());
                 WindowHarness.Pump(1200);
                 first.Kill();
                 first.WaitForExit();
-                WindowHarness.Pump(1500);
-                Assert.NotEqual(first.Id, Assert.Single(Started).Id);
+                Assert.True(WindowHarness.PumpUntil(() => Started.Length == 1 && Started[0].Id != first.Id));
             });
             Assert.Contains("ShowWindow(0, 3)", err);
         }
@@ -154,7 +154,7 @@ namespace Tests
             Set("StartPages", new[] { "https://home.example" }, Chrome);
 
             funcs.EnableSecureLockdown();
-            WindowHarness.Pump(1800);
+            Assert.True(WindowHarness.PumpUntil(() => BrowserArgs != "" && Started.Length == 1));
             Assert.Equal("--no-first-run --kiosk https://home.example\n", BrowserArgs);
             Assert.Single(Started);
         }
@@ -166,8 +166,8 @@ namespace Tests
             Set("BckgrndApps", new[] { _program + "|30|" + Path.GetTempPath() });
 
             funcs.EnableSecureLockdown();
-            WindowHarness.Pump(300);
-            Process app = Assert.Single(Started);
+            Assert.True(WindowHarness.PumpUntil(() => Started.Length == 1));
+            Process app = Started[0];
             Assert.Equal(_program + " 30", File.ReadAllText("/proc/" + app.Id + "/cmdline").Replace('\0', ' ').Trim());
         }
 
@@ -213,13 +213,11 @@ namespace Tests
             Directory.CreateDirectory(cache);
 
             funcs.EnableSecureLockdown();
-            WindowHarness.Pump(1800);
-            Process first = Assert.Single(Started);
+            Assert.True(WindowHarness.PumpUntil(() => Started.Length == 1));
+            Process first = Started[0];
             Environment.SetEnvironmentVariable("USER32_IDLE_MS", "90000");
-            WindowHarness.Pump(1500);
+            Assert.True(WindowHarness.PumpUntil(() => first.HasExited && Started.Length == 1));
             Assert.False(Directory.Exists(cache));
-            Assert.True(first.HasExited);
-            Assert.Single(Started);
             Assert.Equal(2, BrowserArgs.Split('\n').Length - 1);
         }
 
@@ -246,8 +244,7 @@ namespace Tests
             Set("NoDesktop", true);
 
             h.Open();
-            WindowHarness.Pump(1500);
-            Assert.Single(Started);
+            Assert.True(WindowHarness.PumpUntil(() => Started.Length == 1));
             Assert.Equal(1, Policy(Registry.CurrentUser, Explorer, "NoDesktop"));
         }
     }

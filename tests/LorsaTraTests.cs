@@ -28,11 +28,13 @@ namespace Tests
 
         public void Dispose()
         {
-            foreach (Process p in Started) { p.Kill(); p.WaitForExit(); }
+            foreach (Process p in Started)
+                try { p.Kill(); p.WaitForExit(); } catch (InvalidOperationException) { } // it has ended already
             Directory.Delete(_dir, true);
         }
 
-        Process[] Started => Process.GetProcessesByName(_name);
+        // Mono names some processes by their program's whole path.
+        Process[] Started => Process.GetProcesses().Where(p => { try { return Path.GetFileName(p.ProcessName) == _name; } catch (InvalidOperationException) { return false; } }).ToArray();
 
         string Run(params string[] args)
         {

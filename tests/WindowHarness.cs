@@ -97,6 +97,14 @@ namespace Tests
                 return rk?.GetValue(name);
         }
 
+        /// <summary>Lets the window handle its messages and timers until the condition holds (at most 5 s).</summary>
+        public static bool PumpUntil(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 5000) Pump(50);
+            return condition();
+        }
+
         /// <summary>Lets the window handle its pending messages and timers for a while.</summary>
         public static void Pump(int milliseconds)
         {

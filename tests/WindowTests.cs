@@ -93,6 +93,7 @@ namespace Tests
 
             Assert.Equal(1, WindowHarness.Reg("NoDesktop"));
             Assert.Equal(0, WindowHarness.Reg("NoLogoff"));
+            Assert.Null(WindowHarness.Reg(""));
             Assert.Equal(1, WindowHarness.Reg("NoCtrlAltDel", null, Registry.LocalMachine));
             Assert.Equal(1, WindowHarness.Reg("EnableLogOffInterval"));
             Assert.Equal(7, WindowHarness.Reg("InactiveIntLogOff"));
@@ -327,12 +328,11 @@ namespace Tests
         [Fact]
         public void AltShiftSShowsTheHiddenWindowUnlessTheHotkeyIsDisabled()
         {
-            new Functions().EnableSecureLockdown();
+            General.SetRegVal(WindowHarness.Key, "IsEnabled", true);
             h.Open();
             Assert.False(h.Window.Visible);
             Process.Start("xdotool", "key alt+shift+s").WaitForExit();
-            WindowHarness.Pump(1000);
-            Assert.True(h.Window.Visible);
+            Assert.True(WindowHarness.PumpUntil(() => h.Window.Visible));
 
             General.SetRegVal(WindowHarness.Key, "DisableSLHotkey", true);
             h.Open();
@@ -344,12 +344,11 @@ namespace Tests
         [Fact]
         public void ARemoteDisableCommandTurnsLockdownOffAndIsCleared()
         {
-            new Functions().EnableSecureLockdown();
+            General.SetRegVal(WindowHarness.Key, "IsEnabled", true);
             General.SetRegVal(WindowHarness.Key, "SLAgentEnabled", true);
             h.Open();
             General.SetRegVal(WindowHarness.Key, "Command", "disable");
-            WindowHarness.Pump(1000);
-            Assert.False(SecureLockdownUtils.IsEnabled());
+            Assert.True(WindowHarness.PumpUntil(() => !SecureLockdownUtils.IsEnabled()));
             Assert.Null(WindowHarness.Reg("Command"));
         }
 
@@ -362,7 +361,7 @@ namespace Tests
             General.SetRegVal(WindowHarness.Key, "DebugMode", true);
             h.Open();
             Assert.True(h.Get<GroupBox>("grpTests").Visible);
-            WindowHarness.Pump(2500);
+            Assert.True(WindowHarness.PumpUntil(() => h.Get<Label>("lblTopWndHandle").Text != "TopWndHandle"));
             Assert.Equal(h.Window.Handle.ToString(), h.Get<Label>("lblTopWndHandle").Text);
             Assert.NotEqual("ParentClassNameUnderCursor", h.Get<Label>("lblParentClassNameUnderCursor").Text);
         }

@@ -61,7 +61,8 @@ namespace SecureLockdown {
         if (c is CheckBox || c is NumericUpDown || c is ListBox || c is ListView || c is DateTimePicker ||
             (c is TextBox && c != txtCrmSiteURL && c != txtEdgeSiteURL && c != txtBAPath && c != txtBAArguments && c != txtBAStartIn))
           yield return c;
-        foreach (Control inner in settingControls(c)) yield return inner;
+        else
+          foreach (Control inner in settingControls(c)) yield return inner;
       }
     }
 
@@ -144,7 +145,7 @@ namespace SecureLockdown {
 
       if (!funcs.IsDisableSLHotkey()) {
         _hkSets = new HotKeySetsListener();
-        _hkSets.HotKeysPressed += (s, args) => BeginInvoke(new Action(showWindow));
+        _hkSets.HotKeysPressed += (s, args) => { if (!IsDisposed) BeginInvoke(new Action(showWindow)); };
       }
       tmrCommandFetcher.Enabled = funcs.IsSLAgentEnabled();
 

@@ -20,7 +20,8 @@ namespace System.Management
 
         /// <summary>
         /// Answers "Select * from Win32_Process Where Name = "x.exe"": every running process
-        /// whose name plus ".exe" is x.exe (the name compared case-insensitively, as WMI does).
+        /// whose program's file name plus ".exe" is x.exe (compared case-insensitively, as WMI
+        /// does; Mono names some processes by their program's whole path).
         /// </summary>
         public ManagementObjectCollection Get()
         {
@@ -31,8 +32,13 @@ namespace System.Management
             var found = new List<ManagementObject>();
             foreach (Process p in Process.GetProcesses())
             {
-                if (string.Equals(p.ProcessName + ".exe", name, StringComparison.OrdinalIgnoreCase))
-                    found.Add(new ManagementObject(p.Id));
+                try
+                {
+                    if (string.Equals(Path.GetFileName(p.ProcessName) + ".exe", name, StringComparison.OrdinalIgnoreCase))
+                        found.Add(new ManagementObject(p.Id));
+                }
+                catch (InvalidOperationException) { } // it has ended meanwhile
+
             }
             return new ManagementObjectCollection(found);
         }
