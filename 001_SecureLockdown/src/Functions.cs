@@ -1584,7 +1584,7 @@ namespace SecureLockdown
                 foreach (string app in General.GetRegVal<string[]>(key, "BckgrndApps") ?? new string[0])
                 {
                     string[] fields = app.Split('|');
-                    startProgram(fields[0], fields.Length > 1 ? fields[1] : "", fields.Length > 2 ? fields[2] : "");
+                    StartProgram(fields[0], fields.Length > 1 ? fields[1] : "", fields.Length > 2 ? fields[2] : "");
                 }
 
             stopInactivityTimers();
@@ -1621,13 +1621,14 @@ namespace SecureLockdown
             {
                 _masterStarted = true;
                 if (browser != null) browser.Start();
-                else if (appPath != string.Empty) _masterProcess = startProgram(appPath, appArguments, workingDir);
+                else if (appPath != string.Empty) _masterProcess = StartProgram(appPath, appArguments, workingDir);
             }
             else if (running && browser == null && IsKeepMaximized())
                 AlnenixWin32.ShowWindow(_masterProcess.MainWindowHandle, AlnenixWin32.SW_MAXIMIZE);
         }
 
-        static System.Diagnostics.Process startProgram(string path, string arguments, string workingDir)
+        /// <summary>Starts a program with its arguments, in the given folder, else in the program's own.</summary>
+        internal static System.Diagnostics.Process StartProgram(string path, string arguments, string workingDir)
         {
             if (string.IsNullOrEmpty(workingDir)) workingDir = Path.GetDirectoryName(path);
             return System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(path, arguments ?? "") { WorkingDirectory = workingDir, UseShellExecute = false });

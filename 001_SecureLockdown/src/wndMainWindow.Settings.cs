@@ -259,7 +259,7 @@ namespace SecureLockdown {
 
     private void startProgram(string path, string arguments, string workingDir) {
       try {
-        Process.Start(new ProcessStartInfo(path, arguments) { WorkingDirectory = workingDir != "" ? workingDir : Path.GetDirectoryName(path), UseShellExecute = false });
+        Functions.StartProgram(path, arguments, workingDir);
       } catch (Exception ex) {
         MessageBox.Show("Unable to start " + path + ":\n" + ex.Message, "Secure Lockdown", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
