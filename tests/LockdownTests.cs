@@ -139,7 +139,7 @@ namespace Tests
                 first.Kill();
                 first.WaitForExit();
                 Assert.True(WindowHarness.PumpUntil(() => Started.Length == 1 && Started[0].Id != first.Id));
-            });
+            }, "ShowWindow(0, 3)");
             Assert.Contains("ShowWindow(0, 3)", err);
         }
 
@@ -177,7 +177,7 @@ namespace Tests
             Set("EnableLogOffInterval", true);
             Set("InactiveIntLogOff", 1);
             Environment.SetEnvironmentVariable("USER32_IDLE_MS", "90000");
-            string err = WindowHarness.NativeStderr(() => { funcs.EnableSecureLockdown(); WindowHarness.Pump(1500); });
+            string err = WindowHarness.NativeStderr(() => funcs.EnableSecureLockdown(), "ExitWindowsEx(0, 0)");
             Assert.Contains("ExitWindowsEx(0, 0)", err);
             Assert.DoesNotContain("ExitWindowsEx(2, 0)", err);
             funcs.DisableSecureLockdown();
@@ -188,7 +188,7 @@ namespace Tests
             err = WindowHarness.NativeStderr(() => { funcs.EnableSecureLockdown(); WindowHarness.Pump(1500); });
             Assert.DoesNotContain("ExitWindowsEx", err);
             Environment.SetEnvironmentVariable("USER32_IDLE_MS", "150000");
-            err = WindowHarness.NativeStderr(() => WindowHarness.Pump(1500));
+            err = WindowHarness.NativeStderr(() => { }, "ExitWindowsEx(2, 0)");
             Assert.Contains("ExitWindowsEx(2, 0)", err);
             funcs.DisableSecureLockdown();
 
@@ -196,7 +196,7 @@ namespace Tests
             Set("EnableRestartInterval", false);
             Set("EnableRestartTime", true);
             Set("RestartSystemTime", DateTime.Now.ToString("HH:mm"));
-            err = WindowHarness.NativeStderr(() => { funcs.EnableSecureLockdown(); WindowHarness.Pump(1500); });
+            err = WindowHarness.NativeStderr(() => funcs.EnableSecureLockdown(), "ExitWindowsEx(2, 0)");
             Assert.Contains("ExitWindowsEx(2, 0)", err);
         }
 

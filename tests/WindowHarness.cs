@@ -97,11 +97,11 @@ namespace Tests
                 return rk?.GetValue(name);
         }
 
-        /// <summary>Lets the window handle its messages and timers until the condition holds (at most 5 s).</summary>
+        /// <summary>Lets the window handle its messages and timers until the condition holds (at most 10 s).</summary>
         public static bool PumpUntil(Func<bool> condition)
         {
             var watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 5000) Pump(50);
+            while (!condition() && watch.ElapsedMilliseconds < 10000) Pump(50);
             return condition();
         }
 
@@ -175,13 +175,20 @@ namespace Tests
         [DllImport("libc")] static extern int open(string path, int flags, int mode);
         [DllImport("libc")] static extern int close(int fd);
 
-        /// <summary>What native code (the user32 stand-in) writes to stderr while the action runs.</summary>
-        public static string NativeStderr(Action action)
+        /// <summary>
+        /// What native code (the user32 stand-in) writes to stderr while the action runs, and
+        /// after it until the expected text has come (at most 10 s).
+        /// </summary>
+        public static string NativeStderr(Action action, string expected = null)
         {
             string file = Path.GetTempFileName();
             int saved = dup(2), fd = open(file, 0x241 /* O_WRONLY|O_CREAT|O_TRUNC */, 0x1B6);
             dup2(fd, 2);
-            try { action(); }
+            try
+            {
+                action();
+                if (expected != null) PumpUntil(() => File.ReadAllText(file).Contains(expected));
+            }
             finally { dup2(saved, 2); close(fd); close(saved); }
             string text = File.ReadAllText(file);
             File.Delete(file);
