@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>The lockdown itself, through Functions as the window calls it.</summary>
-    [Collection("SecureLockdown")]
+    [Collection("Machine")]
     public class LockdownTests : IDisposable
     {
         const string Explorer = "Software\\Microsoft\\Windows\\CurrentVersion\\Policies\\Explorer";

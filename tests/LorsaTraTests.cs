@@ -8,6 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Runs LorsaTra.exe under Mono as a user does, and reads what it did.</summary>
+    [Collection("Machine")]
     public class LorsaTraTests : IDisposable
     {
         static readonly string Exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,

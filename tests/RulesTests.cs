@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>The rules the window's jobs rest on: passwords and the registry readers.</summary>
-    [Collection("SecureLockdown")]
+    [Collection("Machine")]
     public class RulesTests : IDisposable
     {
         readonly WindowHarness h = new WindowHarness();

@@ -13,9 +13,12 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The tests that share SecureLockdown's registry settings run one at a time.</summary>
-    [CollectionDefinition("SecureLockdown", DisableParallelization = true)]
-    public class SecureLockdownCollection { }
+    /// <summary>
+    /// The tests run one at a time: they share SecureLockdown's registry settings, and a process
+    /// that ends while LorsaTra scans the processes makes Mono's ProcessName throw.
+    /// </summary>
+    [CollectionDefinition("Machine", DisableParallelization = true)]
+    public class MachineCollection { }
 
     /// <summary>
     /// A real wndMainWindow on a fresh set of settings, driven as a user would: clicks with

@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>The jobs of the settings window, on a real wndMainWindow.</summary>
-    [Collection("SecureLockdown")]
+    [Collection("Machine")]
     public class WindowTests : IDisposable
     {
         readonly WindowHarness h = new WindowHarness();

@@ -54,6 +54,9 @@ namespace Alnenix.SecureLockdown.Utilities
                 else if (value is string[] list) rk.SetValue(name, list, RegistryValueKind.MultiString);
                 else if (value is string s) rk.SetValue(name, s, RegistryValueKind.String);
                 else rk.SetValue(name, Convert.ToInt32(value), RegistryValueKind.DWord);
+                // Written through at once: Mono's registry can otherwise load the key again from
+                // its file, without this value, for a reader on another thread (the lockdown's timers).
+                rk.Flush();
             }
         }
 
