@@ -86,7 +86,7 @@ namespace Alnenix.SecureLockdown.Utilities
         {
             string path = GetBrowserPath();
             if (path == null) return null;
-            _browser = Process.Start(new ProcessStartInfo(path, GetArguments()) { UseShellExecute = false, WorkingDirectory = Path.GetDirectoryName(path) });
+            _browser = global::SecureLockdown.Functions.StartProgram(path, GetArguments(), string.Empty);
             return _browser;
         }
 
