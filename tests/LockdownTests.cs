@@ -160,15 +160,24 @@ namespace Tests
         }
 
         [Fact]
-        public void EnabledBackgroundAppsStartWithTheirArgumentsInTheirFolder()
+        public void EnabledBackgroundAppsStartWithTheirArgumentsInTheirFolderAndOneThatCannotIsLogged()
         {
             Set("BAEnable", true);
-            Set("BckgrndApps", new[] { _program + "|30|" + Path.GetTempPath() });
+            Set("NoFuncKeys", true);
+            string missing = Path.Combine(_dir, "missing");
+            Set("BckgrndApps", new[] { missing + "||", _program + "|30|" + Path.GetTempPath() });
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(_dir, "events"));
 
-            funcs.EnableSecureLockdown();
+            string err;
+            try { err = WindowHarness.NativeStderr(() => funcs.EnableSecureLockdown()); }
+            finally { Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null); }
+            Assert.Contains("system keys blocked", err);
             Assert.True(WindowHarness.PumpUntil(() => Started.Length == 1));
             Process app = Started[0];
             Assert.Equal(_program + " 30", File.ReadAllText("/proc/" + app.Id + "/cmdline").Replace('\0', ' ').Trim());
+            string log = string.Join("\n", Directory.GetFiles(Path.Combine(_dir, "events"), "*.log", SearchOption.AllDirectories).Select(File.ReadAllText));
+            Assert.Contains("Source: Secure Lockdown", log);
+            Assert.Contains(missing + ": ", log);
         }
 
         [Fact]

@@ -37,6 +37,8 @@ namespace Tests
         // Mono names some processes by their program's whole path.
         Process[] Started => Process.GetProcesses().Where(p => { try { return Path.GetFileName(p.ProcessName) == _name; } catch (InvalidOperationException) { return false; } }).ToArray();
 
+        int _exitCode;
+
         string Run(params string[] args)
         {
             // The started program inherits LorsaTra's stderr, so it goes to a file rather than a pipe.
@@ -46,7 +48,7 @@ namespace Tests
                 UseShellExecute = false,
             };
             psi.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + Path.Combine(_dir, "events");
-            using (Process p = Process.Start(psi)) p.WaitForExit();
+            using (Process p = Process.Start(psi)) { p.WaitForExit(); _exitCode = p.ExitCode; }
             Thread.Sleep(300);
             return File.ReadAllText(err);
         }
@@ -100,6 +102,7 @@ namespace Tests
         public void ProcessNameNoneStartsNothing()
         {
             Run("none", _program, "30");
+            Assert.Equal(0, _exitCode);
             Assert.Empty(Started);
         }
 

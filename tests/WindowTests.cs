@@ -122,7 +122,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AChangeEnablesApplyAndCancelKeepsItWhenNothingChanged()
+        public void AChangeEnablesApplyAndCancelSavesIt()
         {
             h.Open();
             h.Unlock();

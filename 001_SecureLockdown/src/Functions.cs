@@ -1584,7 +1584,8 @@ namespace SecureLockdown
                 foreach (string app in General.GetRegVal<string[]>(key, "BckgrndApps") ?? new string[0])
                 {
                     string[] fields = app.Split('|');
-                    StartProgram(fields[0], fields.Length > 1 ? fields[1] : "", fields.Length > 2 ? fields[2] : "");
+                    try { StartProgram(fields[0], fields.Length > 1 ? fields[1] : "", fields.Length > 2 ? fields[2] : ""); }
+                    catch (Exception ex) { logError(fields[0] + ": " + ex.Message); }
                 }
 
             stopInactivityTimers();
@@ -1639,9 +1640,11 @@ namespace SecureLockdown
         {
             return new System.Threading.Timer(state => {
                 try { work(); }
-                catch (Exception ex) { System.Diagnostics.EventLog.WriteEntry("Secure Lockdown", ex.Message, System.Diagnostics.EventLogEntryType.Error); }
+                catch (Exception ex) { logError(ex.Message); }
             }, null, dueTime, period);
         }
+
+        static void logError(string message) => System.Diagnostics.EventLog.WriteEntry("Secure Lockdown", message, System.Diagnostics.EventLogEntryType.Error);
 
         void stopInactivityTimers()
         {
