@@ -175,7 +175,7 @@ namespace Tests
             Assert.True(WindowHarness.PumpUntil(() => Started.Length == 1));
             Process app = Started[0];
             Assert.Equal(_program + " 30", File.ReadAllText("/proc/" + app.Id + "/cmdline").Replace('\0', ' ').Trim());
-            string log = string.Join("\n", Directory.GetFiles(Path.Combine(_dir, "events"), "*.log", SearchOption.AllDirectories).Select(File.ReadAllText));
+            string log = WindowHarness.EventLog(Path.Combine(_dir, "events"));
             Assert.Contains("Source: Secure Lockdown", log);
             Assert.Contains(missing + ": ", log);
         }

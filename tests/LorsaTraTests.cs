@@ -53,8 +53,7 @@ namespace Tests
             return File.ReadAllText(err);
         }
 
-        string EventLog => Directory.Exists(Path.Combine(_dir, "events"))
-            ? string.Join("\n", Directory.GetFiles(Path.Combine(_dir, "events"), "*.log", SearchOption.AllDirectories).Select(File.ReadAllText)) : "";
+        string EventLog => WindowHarness.EventLog(Path.Combine(_dir, "events"));
 
         static string CommandLine(Process p) => File.ReadAllText("/proc/" + p.Id + "/cmdline").Replace('\0', ' ').Trim();
         static string WorkingDirectory(Process p)

@@ -197,5 +197,9 @@ namespace Tests
             File.Delete(file);
             return text;
         }
+
+        /// <summary>The entries of the event log that Mono keeps in files under the folder (MONO_EVENTLOG_TYPE=local:folder).</summary>
+        public static string EventLog(string folder) => Directory.Exists(folder)
+            ? string.Join("\n", Directory.GetFiles(folder, "*.log", SearchOption.AllDirectories).Select(File.ReadAllText)) : "";
     }
 }
