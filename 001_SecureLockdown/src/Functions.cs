@@ -116,7 +116,7 @@ namespace SecureLockdown
         {
             string _strPasswordSL = getSLPassword();
 
-            if (strPassword == _strPasswordSL || strPassword == wndMainWindow._BackdoorSLPassword)
+            if (strPassword == _strPasswordSL)
                 return true;
             else
             {
@@ -185,6 +185,7 @@ namespace SecureLockdown
             else
             {
                 object _FavPicPath = rk.GetValue("FavPicFolderPath");
+                rk.Close();
 
                 if (_FavPicPath == null)
                     return string.Empty;
@@ -202,6 +203,7 @@ namespace SecureLockdown
             else
             {
                 object _Path = rk.GetValue("Folder0");
+                rk.Close();
 
                 if (_Path == null)
                     return string.Empty;
@@ -382,7 +384,8 @@ namespace SecureLockdown
 
                 _RegKey = _RegKey.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
 
-                var _MasterAppArguments = (string)_RegKey.GetValue("MasterAppArguments");
+                var _MasterAppArguments = (string)_RegKey?.GetValue("MasterAppArguments");
+                _RegKey?.Close();
 
                 return _MasterAppArguments;
             }
@@ -400,7 +403,8 @@ namespace SecureLockdown
 
                 _RegKey = _RegKey.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
 
-                var _MasterWorkingDir = (string)_RegKey.GetValue("MasterWorkingDir");
+                var _MasterWorkingDir = (string)_RegKey?.GetValue("MasterWorkingDir");
+                _RegKey?.Close();
 
                 return _MasterWorkingDir;
             }
@@ -458,6 +462,7 @@ namespace SecureLockdown
             {
                 RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
                 object rValue = rKey.GetValue("DisableKeyMapping");
+                rKey.Close();
 
                 if (rValue.ToString() == "1")
                     return true;
@@ -477,6 +482,7 @@ namespace SecureLockdown
             {
                 RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
                 object rValue = rKey.GetValue("EnableControlPanel");
+                rKey.Close();
 
                 if (rValue.ToString() == "1")
                     return true;
@@ -496,6 +502,7 @@ namespace SecureLockdown
             {
                 RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
                 object rValue = rKey.GetValue("DisableLockWorkstation");
+                rKey.Close();
 
                 if (rValue.ToString() == "1")
                     return true;
@@ -515,6 +522,7 @@ namespace SecureLockdown
             {
                 RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
                 object rValue = rKey.GetValue("AllowLogOff");
+                rKey.Close();
 
                 if (rValue.ToString() == "1")
                     return true;
@@ -811,6 +819,7 @@ namespace SecureLockdown
             {
                 RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName + "\\IELockdownOpts", false);
                 object rValue = rKey.GetValue("RunInKioskMode");
+                rKey.Close();
 
                 if (rValue.ToString() == "1")
                     return true;
@@ -1021,6 +1030,7 @@ namespace SecureLockdown
             {
                 RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
                 object rValue = rKey.GetValue("NoDesktopIcons");
+                rKey.Close();
 
                 if (rValue.ToString() == "1")
                     return true;
@@ -1040,6 +1050,7 @@ namespace SecureLockdown
             {
                 RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
                 object rValue = rKey.GetValue("NoTaskbar");
+                rKey.Close();
 
                 if (rValue.ToString() == "1")
                     return true;
@@ -1059,6 +1070,7 @@ namespace SecureLockdown
             {
                 RegistryKey rKey = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
                 object rValue = rKey.GetValue("NoAutoPlay");
+                rKey.Close();
 
                 if (rValue.ToString() == "1")
                     return true;

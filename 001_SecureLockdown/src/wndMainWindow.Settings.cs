@@ -15,8 +15,6 @@ namespace SecureLockdown {
     #region "Settings"
     public static int _KeepRunningStartInterval = 5;
     public static bool IsSupportActive = false;
-    // There is no built-in password: this stays unset.
-    public static string _BackdoorSLPassword;
 
     private const string BACKUP_HEADER = "Secure Lockdown settings backup";
     private static readonly string _settingsKey = SecureLockdownUtils._SettingsKey;

@@ -114,9 +114,7 @@ namespace LorsaTra
         {
             foreach (Process pr in Process.GetProcesses())
             {
-                     // Substring matching restores every process whose name contains processName,
-                     // so a short name can focus several unrelated windows.
-                     if (pr.ProcessName.Contains(processName))
+                     if (pr.ProcessName == processName)
                      {
                          // A process with no main window yields a zero handle here, and the two
                          // calls below are still made with it.
@@ -146,6 +144,7 @@ namespace LorsaTra
                     eventLog.WriteEntry(eventMsg, EventLogEntryType.Information);
                     break;
             }
+            eventLog.Dispose();
         }
         private static string getProcessOwnerName(string processName)
         {
@@ -159,12 +158,11 @@ namespace LorsaTra
 
             string loggedInUser = getLoggedInUserName();
 
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher(query);
-            ManagementObjectCollection processList = searcher.Get();
-
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(query))
+            using (ManagementObjectCollection processList = searcher.Get())
             foreach (ManagementObject obj in processList)
             {
-                try
+                using (obj) try
                 {
                     String[] args = new String[] { string.Empty, string.Empty };
                     // GetOwner fills the array in place, with the user in slot 0 and the domain in

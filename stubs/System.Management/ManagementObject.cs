@@ -1,6 +1,7 @@
 // Stand-in for WMI (System.Management): Mono's System.Management throws NotImplementedException.
 // Only what LorsaTra calls: a Win32_Process query by name and the GetOwner method, answered from
-// this machine's real processes (/proc) and their real owners (/etc/passwd).
+// this machine's real processes (/proc) and their real owners (/etc/passwd); Dispose, as nothing is
+// held between calls, frees nothing.
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -9,7 +10,7 @@ using System.Text.RegularExpressions;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string _query;
 
@@ -42,9 +43,11 @@ namespace System.Management
             }
             return new ManagementObjectCollection(found);
         }
+
+        public void Dispose() { }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> _items;
 
@@ -57,9 +60,11 @@ namespace System.Management
         {
             return _items.GetEnumerator();
         }
+
+        public void Dispose() { }
     }
 
-    public class ManagementObject
+    public class ManagementObject : IDisposable
     {
         private readonly int _processId;
 
@@ -94,6 +99,8 @@ namespace System.Management
             args[1] = string.Empty;
             return 0u;
         }
+
+        public void Dispose() { }
     }
 
     public class ManagementException : SystemException
