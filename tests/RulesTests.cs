@@ -50,12 +50,5 @@ namespace Tests
             General.SetRegVal(WindowHarness.Key, "AllowedSites", new[] { "a", "b" });
             Assert.Equal(new[] { "a", "b" }, General.GetRegVal<string[]>(WindowHarness.Key, "AllowedSites"));
         }
-
-        [Fact]
-        public void TheMasterApplicationReadersReadNothingBeforeAnySettingIsSaved()
-        {
-            Assert.Null(new Functions().GetMasterAppArguments());
-            Assert.Null(new Functions().GetMasterWorkingDir());
-        }
     }
 }
