@@ -114,7 +114,8 @@ namespace LorsaTra
         {
             foreach (Process pr in Process.GetProcesses())
             {
-                     if (pr.ProcessName == processName)
+                     // Mono may name a process by its program's whole path, so the file name is compared.
+                     if (Path.GetFileName(pr.ProcessName) == processName)
                      {
                          // A process with no main window yields a zero handle here, and the two
                          // calls below are still made with it.
