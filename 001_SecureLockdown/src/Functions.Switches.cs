@@ -9,19 +9,19 @@ namespace SecureLockdown
 
         public bool IsDisableBlockKeys()
         {
-            RegistryKey oKey0 = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
             // A missing settings key reads as false, the same as an unset switch.
-            if (oKey0 == null)
+            if (rk == null)
             {
                 return false;
             }
-            bool KeyExist = oKey0.GetValue("DisableBlockKeys") != null;
+            bool KeyExist = rk.GetValue("DisableBlockKeys") != null;
             int iValue = 0;
             // The stored value is unboxed straight to int, so it has to be a DWORD; a string or
             // QWORD value throws InvalidCastException instead of reading as off.
             if (KeyExist)
-                iValue = (int)oKey0.GetValue("DisableBlockKeys");
-            oKey0.Close();
+                iValue = (int)rk.GetValue("DisableBlockKeys");
+            rk.Close();
             // Only exactly 1 turns the switch on; 0, 2 or a missing value all read as false.
             if (iValue == 1)
                 return true;
@@ -32,16 +32,16 @@ namespace SecureLockdown
 
         public bool IsDisableSLHotkey()
         {
-            RegistryKey oKey0 = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
-            if (oKey0 == null)
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+            if (rk == null)
             {
                 return false;
             }
-            bool KeyExist = oKey0.GetValue("DisableSLHotkey") != null;
+            bool KeyExist = rk.GetValue("DisableSLHotkey") != null;
             int iValue = 0;
             if (KeyExist)
-                iValue = (int)oKey0.GetValue("DisableSLHotkey");
-            oKey0.Close();
+                iValue = (int)rk.GetValue("DisableSLHotkey");
+            rk.Close();
             if (iValue == 1)
                 return true;
             else
@@ -50,16 +50,16 @@ namespace SecureLockdown
 
         public bool IsUSBDongleSecurityEnabled()
         {
-            RegistryKey oKey0 = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
-            if (oKey0 == null)
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+            if (rk == null)
             {
                 return false;
             }
-            bool KeyExist = oKey0.GetValue("EnableUSBDongleSecurity") != null;
+            bool KeyExist = rk.GetValue("EnableUSBDongleSecurity") != null;
             int iValue = 0;
             if (KeyExist)
-                iValue = (int)oKey0.GetValue("EnableUSBDongleSecurity");
-            oKey0.Close();
+                iValue = (int)rk.GetValue("EnableUSBDongleSecurity");
+            rk.Close();
             if (iValue == 1)
                 return true;
             else
@@ -72,18 +72,18 @@ namespace SecureLockdown
         /// </summary>
         public bool IsUSBDongleSecurityRegKeyExist()
         {
-            RegistryKey oKey0 = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
-            if (oKey0 == null)
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+            if (rk == null)
             {
                 return false;
             }
-            else if (oKey0.GetValue("EnableUSBDongleSecurity") != null)
+            else if (rk.GetValue("EnableUSBDongleSecurity") != null)
             {
-                oKey0.Close(); return true;
+                rk.Close(); return true;
             }
             else
             {
-                oKey0.Close(); return false;
+                rk.Close(); return false;
             }
             
         }
@@ -92,16 +92,16 @@ namespace SecureLockdown
         {
             // Unlike the per-user switches, this one is read from the machine-wide hive, so it
             // applies to every account on the workstation.
-            RegistryKey oKey0 = Registry.LocalMachine.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
-            if (oKey0 == null)
+            RegistryKey rk = Registry.LocalMachine.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+            if (rk == null)
             {
                 return false;
             }
-            bool KeyExist = oKey0.GetValue("LogoffShutdown") != null;
+            bool KeyExist = rk.GetValue("LogoffShutdown") != null;
             int iValue = 0;
             if (KeyExist)
-                iValue = (int)oKey0.GetValue("LogoffShutdown");
-            oKey0.Close();
+                iValue = (int)rk.GetValue("LogoffShutdown");
+            rk.Close();
             if (iValue == 1)
                 return true;
             else
@@ -110,16 +110,16 @@ namespace SecureLockdown
 
         public bool IsNoFastUserSwitching()
         {
-            RegistryKey oKey0 = Registry.LocalMachine.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
-            if (oKey0 == null)
+            RegistryKey rk = Registry.LocalMachine.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+            if (rk == null)
             {
                 return false;
             }
-            bool KeyExist = oKey0.GetValue("NoFastUserSwitching") != null;
+            bool KeyExist = rk.GetValue("NoFastUserSwitching") != null;
             int iValue = 0;
             if (KeyExist)
-                iValue = (int)oKey0.GetValue("NoFastUserSwitching");
-            oKey0.Close();
+                iValue = (int)rk.GetValue("NoFastUserSwitching");
+            rk.Close();
             if (iValue == 1)
                 return true;
             else
@@ -128,17 +128,17 @@ namespace SecureLockdown
 
         public bool IsModernUI()
         {
-            RegistryKey oKey0 = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
-            if (oKey0 == null)
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName, false);
+            if (rk == null)
             {
                 return false;
             }
-            bool KeyExist = oKey0.GetValue("AppLauncherType") != null;
+            bool KeyExist = rk.GetValue("AppLauncherType") != null;
             int iValue = 0;
             if (KeyExist)
-                iValue = (int)oKey0.GetValue("AppLauncherType");
-            oKey0.Close();
-            if (iValue == 1)
+                iValue = (int)rk.GetValue("AppLauncherType");
+            rk.Close();
+            if (iValue == APP_LAUNCH_TYPE_MODERN_UI)
                 return true;
             else
                 return false;
@@ -146,14 +146,14 @@ namespace SecureLockdown
 
         private static bool isNetworkAndSharingAllowed()
         {
-            RegistryKey oKey0 = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName);
-            if (oKey0 == null) return false;
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Software\\Alnenix\\" + _AppName);
+            if (rk == null) return false;
 
             // The value is cast to string[], so ControlPanelOptions has to be stored as a
             // multi-string; any other stored type throws InvalidCastException here rather than
             // returning false.
-            var stringArray = (string[])oKey0.GetValue("ControlPanelOptions");
-            oKey0.Close();
+            var stringArray = (string[])rk.GetValue("ControlPanelOptions");
+            rk.Close();
 
             if (stringArray == null)
             {

@@ -61,8 +61,8 @@ namespace SecureLockdown
         [DllImport("user32.dll")]
         private static extern int SetWindowPos(IntPtr hwnd, int hWndInsertAfter, int x, int y, int cx, int cy, int wFlags);
 
-        public static System.Threading.Timer _tmrMasterProcesKeepRunning;
-        System.Threading.Timer _serviceTimer4, _tmrSystemInactiveRestartInterval;
+        public static System.Threading.Timer _tmrMasterProcessKeepRunning;
+        System.Threading.Timer _tmrRestartTime, _tmrSystemInactiveRestartInterval;
         int _appLaunchType = GetAppLauncherType();
         const int APP_LAUNCH_TYPE_CIRCLE_DOCK = 0, APP_LAUNCH_TYPE_MODERN_UI = 1, APP_LAUNCH_TYPE_WIN7_START = 2, APP_LAUNCH_TYPE_WIN10_START = 3;
         System.Threading.Timer _tmrCrmReset, _tmrEdgeReset;
@@ -1589,8 +1589,8 @@ namespace SecureLockdown
             }
             BrowserFuncs browser = appPath != string.Empty ? null : chrome ? cf : edge ? (BrowserFuncs)ef : null;
             _masterStarted = false;
-            _tmrMasterProcesKeepRunning?.Dispose();
-            _tmrMasterProcesKeepRunning = startTimer(() => runMasterApplication(appPath, appArguments, workingDir, browser), GetMasterProcessStartupDelay() * 1000, GetKeepRunningStartInterval() * 1000);
+            _tmrMasterProcessKeepRunning?.Dispose();
+            _tmrMasterProcessKeepRunning = startTimer(() => runMasterApplication(appPath, appArguments, workingDir, browser), GetMasterProcessStartupDelay() * 1000, GetKeepRunningStartInterval() * 1000);
 
             if (General.GetRegVal<bool>(key, "BAEnable"))
                 foreach (string app in General.GetRegVal<string[]>(key, "BckgrndApps") ?? new string[0])
@@ -1609,7 +1609,7 @@ namespace SecureLockdown
                 if (IsRestartInterval() && General.IsIdleFor(AlnenixWin32.GetIdleTime(), General.GetRegVal<int>(key, "InactiveInterval"), ref _lastRestart))
                     AlnenixWin32.ExitWindowsEx(AlnenixWin32.EWX_REBOOT, 0);
             }, 1000, 1000);
-            _serviceTimer4 = startTimer(() => {
+            _tmrRestartTime = startTimer(() => {
                 if (IsRestartTime() && _lastRestartAt.Date != DateTime.Today && DateTime.Now.ToString("HH:mm") == General.GetRegVal<string>(key, "RestartSystemTime"))
                 {
                     _lastRestartAt = DateTime.Now;
@@ -1660,9 +1660,9 @@ namespace SecureLockdown
 
         void stopInactivityTimers()
         {
-            foreach (var timer in new[] { serviceTimerSysIdleTime, _tmrSystemInactiveRestartInterval, _serviceTimer4, _tmrCrmReset, _tmrEdgeReset })
+            foreach (var timer in new[] { serviceTimerSysIdleTime, _tmrSystemInactiveRestartInterval, _tmrRestartTime, _tmrCrmReset, _tmrEdgeReset })
                 timer?.Dispose();
-            serviceTimerSysIdleTime = _tmrSystemInactiveRestartInterval = _serviceTimer4 = _tmrCrmReset = _tmrEdgeReset = null;
+            serviceTimerSysIdleTime = _tmrSystemInactiveRestartInterval = _tmrRestartTime = _tmrCrmReset = _tmrEdgeReset = null;
         }
 
         /// <summary>
@@ -1672,8 +1672,8 @@ namespace SecureLockdown
         public void DisableSecureLockdown()
         {
             string key = $"Software\\Alnenix\\{_AppName}";
-            _tmrMasterProcesKeepRunning?.Dispose();
-            _tmrMasterProcesKeepRunning = null;
+            _tmrMasterProcessKeepRunning?.Dispose();
+            _tmrMasterProcessKeepRunning = null;
             stopInactivityTimers();
             if (_bk.IsBlocked) _bk.Unblock();
 

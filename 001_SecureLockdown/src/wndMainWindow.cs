@@ -429,8 +429,8 @@ namespace SecureLockdown {
               }
               #endregion
 
-              DialogResult dr3 = MessageBox.Show("Are you sure you want to enable Secure Lockdown?\n\nPlease be sure you have your password before enabling Secure Lockdown. Also be sure that antivirus software is disable as this could prevent proper operation of Secure Lockdown when it is enabled.", "Secure Lockdown", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-              if (dr3 == DialogResult.No) return;
+              DialogResult resultEnable = MessageBox.Show("Are you sure you want to enable Secure Lockdown?\n\nPlease be sure you have your password before enabling Secure Lockdown. Also be sure that antivirus software is disable as this could prevent proper operation of Secure Lockdown when it is enabled.", "Secure Lockdown", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+              if (resultEnable == DialogResult.No) return;
               // Enabling happens only after every prior prompt was accepted; any No above returns
               // first.
               funcs.EnableSecureLockdown();

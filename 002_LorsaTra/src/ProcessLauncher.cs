@@ -191,12 +191,10 @@ namespace LorsaTra
 
         private static string getLoggedInUserName()
         {
-            string loggedInUser = "";
             using (WindowsIdentity identity = WindowsIdentity.GetCurrent())
             {
-                loggedInUser = identity.Name;
+                return identity.Name;
             }
-            return loggedInUser;
         }
     }
 }
