@@ -12,7 +12,7 @@ namespace Tests
     public class LorsaTraTests : IDisposable
     {
         static readonly string Exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-            "..", "..", "..", "..", "002_LorsaTra", "bin", new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name, "net48", "LorsaTra.exe"));
+            "..", "..", "..", "..", "LorsaTra", "bin", new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.Name, "net48", "LorsaTra.exe"));
 
         readonly string _dir = Path.Combine(Path.GetTempPath(), "lorsatra-" + Guid.NewGuid().ToString("N"));
         readonly string _name = "lt" + Guid.NewGuid().ToString("N").Substring(0, 10);
